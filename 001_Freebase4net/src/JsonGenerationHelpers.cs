@@ -1,0 +1,197 @@
+using System.Collections.Generic;
+using System.Text;
+using Freebase4net.Interfaces;
+
+namespace Freebase4net
+{
+    public static class JsonGenerationHelpers
+    {
+        /// <summary>
+        /// A null value always becomes JSON null, whatever IsString says; quoted strings are
+        /// written as is, so embedded quotes or backslashes pass through unescaped.
+        /// </summary>
+        public static string FromPrimitive(string key, object value, bool IsString)
+        {
+            if (value == null)
+            {
+                return $"\"{key}\":null";
+            }
+
+            return IsString ? $"\"{key}\":\"{value}\"" : $"\"{key}\":{value}";
+        }
+
+        public static string FromOperator(string key, IOperator value)
+        {
+            StringBuilder sb = new StringBuilder();
+            // Operators that ask for it get a plain "key":null pair first, followed by their own
+            // pairs, so the property is both returned and constrained.
+            if (value.IncludeKeyWithNull)
+            {
+                sb.Append(FromPrimitive(key, null, false));
+                sb.Append(",");
+                sb.AppendLine();
+            }
+            sb.Append(value.CreateJson(key));
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Null items are skipped. Each item is written as a quoted string inside "[{", and the
+        /// trailing comma is removed at the end.
+        /// </summary>
+        public static string FromEnumerable(IEnumerable<object> enumerable)
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("[{");
+            bool flag = true;
+            foreach (var o in enumerable)
+            {
+                if (o != null)
+                {
+                    flag = false;
+                    sb.AppendLine();
+                    sb.AppendFormat("\t\"{0}\",", o);
+                }
+            }
+
+            // Only items that were written clear the flag; if every item was null, the output is
+            // "[{" followed by "[]".
+            if (!flag)
+            {
+                sb.Remove(sb.ToString().Length - 1, 1);
+                sb.Append("\t}]");
+            }
+            else
+            {
+                sb.Append("[]");
+            }
+
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Writes each entry as "key":value. With includeBracket the whole map is wrapped as
+        /// [{...}], otherwise only "[" opens it while "}" still closes it.
+        /// </summary>
+        public static string FromDictionary(Dictionary<object, object> properties, bool addTab, bool includeBracket=true)
+        {
+            StringBuilder result = new StringBuilder();
+            
+            result.Append("[");
+            if (includeBracket)
+            {
+                result.Append("{");
+            }
+            foreach (KeyValuePair<object, object> keyValuePair in properties)
+            {
+                // Non-string keys become null here, which formats as an empty name.
+                string key = keyValuePair.Key as string;
+                object value = keyValuePair.Value;
+                result.AppendLine();
+                if (addTab)
+                {
+                    result.Append("\t");
+                }
+
+                // This is a reference comparison, so only the interned empty string maps to null;
+                // other empty strings fall through to the string case.
+                if (value == null || value == (object)string.Empty)
+                {
+                    result.AppendFormat("\"{0}\":null", key);
+                }
+                else
+                {
+                    TypeSwitch.Do(value,
+                        TypeSwitch.Case<int>(() =>
+                        {
+                            result.Append(FromPrimitive(key, value, false));
+                        }),
+
+                        TypeSwitch.Case<float>(() =>
+                        {
+                            result.Append(FromPrimitive(key, value, false));
+                        }),
+
+                        TypeSwitch.Case<double>(() =>
+                        {
+                            result.Append(FromPrimitive(key, value, false));
+                        }),
+
+                        TypeSwitch.Case<bool>(() =>
+                        {
+                            result.Append(FromPrimitive(key, value, false));
+                        }),
+
+                        TypeSwitch.Case<string>(() =>
+                        {
+                            result.Append(FromPrimitive(key, value, true));
+                        }),
+
+                        TypeSwitch.Case<ISpecialTuple>(() =>
+                        {
+                            // Tuples write their own key, so no "key": prefix is added before
+                            // them.
+                            result.Append(FromSpecialTuple(key,value as ISpecialTuple));
+                        }),
+
+                        TypeSwitch.Default(() =>
+                        {
+                            // Only the fallback paths write the key themselves before the value.
+                            result.AppendFormat("\"{0}\":", key);
+                            TypeSwitch.Do(value,
+                                TypeSwitch.Case<IEnumerable<object>>(() =>
+                                {
+                                    result.Append(FromEnumerable(value as IEnumerable<object>));
+                                }),
+                                TypeSwitch.Case<Dictionary<object, object>>(() =>
+                                {
+                                    // Nested maps are always tab-indented and bracketed, whatever
+                                    // the outer flags say.
+                                    result.Append(FromDictionary(value as Dictionary<object, object>, true));
+                                }),
+                                TypeSwitch.Default(() =>
+                                {
+                                    result.Append(value.ToString());
+                                    result.Append("}\"");
+                                }));
+                        }));
+                }
+                result.Append(",");
+            }
+            // Drops the comma after the last entry; with an empty map this removes the opening "{"
+            // or "[" instead.
+            result.Remove(result.ToString().Length - 1, 1);
+            result.AppendLine();
+            if (addTab)
+            {
+                result.Append("\t");
+            }
+            result.Append("}");
+            if (includeBracket)
+            {
+                result.Append("]");
+            }
+
+            return result.ToString();
+        }
+
+        /// <summary>
+        /// Operators go through FromOperator so the extra null pair can be added; other tuples
+        /// write their JSON directly.
+        /// </summary>
+        private static string FromSpecialTuple(string key, ISpecialTuple value)
+        {
+            string result = string.Empty;
+            TypeSwitch.Do(value,
+                TypeSwitch.Case<IOperator>(() =>
+                {
+                    result = FromOperator(key, value as IOperator);
+                }),
+                TypeSwitch.Default(() =>
+                {
+                    result = value.CreateJson(key);
+                }));
+            return result;
+        }
+    }
+}
