@@ -44,7 +44,7 @@ namespace Freebase4net
 
         private void GenerateMqlString()
         {
-            _sb.Append(JsonGenerationHelpers.FromDictionary(_query, addTab:false));
+            _sb.Append(JsonGenerationHelpers.FromDictionary(_query, addTab:false).Replace(System.Environment.NewLine, "\r\n"));
             JsonString = _sb.ToString();
         }
     }

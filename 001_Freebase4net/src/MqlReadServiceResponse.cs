@@ -10,10 +10,10 @@ namespace Freebase4net
     {
         public MqlReadServiceResponse()
         {
-            Results = new List<object>();
+            Results = new List<dynamic>();
         }
 
-        public List<object> Results { get; set; }
+        public List<dynamic> Results { get; set; }
         public bool HasCursor { get; set; }
         public string Cursor { get; set; }
     }

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using Freebase4net;
@@ -66,15 +68,27 @@ namespace Freebase4net.Tests
             // Writes file.png relative to the working directory, so this test and the next one
             // share the same file.
             var result = await _imageService.SaveImageAsync(id: _id, fileName: "file.png", overrideFile: false);
-            Assert.AreEqual(true, result);
+            Assert.AreEqual(false, result);
         }
         [TestMethod]
         public async Task SaveImage_IfImageExist_ShouldReturnFalse()
         {
             var result = await _imageService.SaveImageAsync(id: _id, fileName: "file.png", overrideFile: true);
-            // With overrideFile true, the expected result here is false, unlike the run with
-            // overrideFile false.
+            // With overrideFile true the expected result is false too: this topic has no image.
             Assert.AreEqual(false, result);
+        }
+
+        [TestMethod]
+        public async Task SaveImage_TopicWithImage_WritesFileOnce()
+        {
+            string fileName = Path.Combine(Path.GetTempPath(), $"{Guid.NewGuid()}.png");
+            Assert.AreEqual(true, await _imageService.SaveImageAsync("/en/the_police", fileName, overrideFile: false));
+            CollectionAssert.AreEqual(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, File.ReadAllBytes(fileName).Take(4).ToArray());
+
+            File.WriteAllText(fileName, "kept");
+            Assert.AreEqual(false, await _imageService.SaveImageAsync("/en/the_police", fileName, overrideFile: false));
+            Assert.AreEqual("kept", File.ReadAllText(fileName));
+            File.Delete(fileName);
         }
 
         [TestMethod]

@@ -102,6 +102,20 @@ namespace Freebase4net.Tests
         }
 
         [TestMethod]
+        public void ReadWithParams_CursorPassedBack_ReturnsNextAndLastPage()
+        {
+            dynamic obj = new ExpandoObject();
+            obj.id = null;
+            obj.type = "/music/artist";
+            obj.name = FreebaseHelpers.Operators.CreateLikeOperator("^The*$");
+            var first = (MqlReadServiceResponse)_readService.Read(obj, cursor: new Cursor());
+            var next = (MqlReadServiceResponse)_readService.Read(obj, cursor: new Cursor(first.Cursor));
+
+            Assert.AreNotEqual((string)first.Results[0].id, (string)next.Results[0].id);
+            Assert.AreEqual(false, next.HasCursor);
+        }
+
+        [TestMethod]
         public void ReadMultiple_MultipleQueries_StatusCodeOk()
         {
             dynamic obj = new ExpandoObject();

@@ -35,5 +35,21 @@ namespace Freebase4net.Tests
             var response = await _textService.ReadAsync(_id, TextFormat.Plain, "/lang/en", 200);
             Assert.AreEqual(HttpStatusCode.OK, response.Status);
         }
+
+        [TestMethod]
+        public void Read_UnknownId_NotFoundWithBody()
+        {
+            var response = _textService.Read("/en/no_such_topic");
+            Assert.AreEqual(HttpStatusCode.NotFound, response.Status);
+            Assert.IsNull(response.Result);
+            Assert.IsFalse(string.IsNullOrEmpty(response.ResultAsString));
+        }
+
+        [TestMethod]
+        public void Read_MaxLengthBelowDefault_TextCut()
+        {
+            var response = _textService.Read(_id, maxLength: 50);
+            Assert.IsTrue(response.Result.Length <= 50);
+        }
     }
 }

@@ -52,6 +52,14 @@ namespace Freebase4net.Tests.IntegrationTests
         }
 
         [TestMethod]
+        public void Read_NoQuery_NotOkAndNoResults()
+        {
+            var response = _searchService.Read(query: "");
+            Assert.AreNotEqual(HttpStatusCode.OK, response.Status);
+            Assert.AreEqual(0, response.Results.Count);
+        }
+
+        [TestMethod]
         public async Task ReadAsync_FilterByTypeAndDomain_StatusCodeOk()
         {
             // The filter combines its constraints with "any", so an entity only needs to match

@@ -1,0 +1,7 @@
+namespace Freebase4net.Rest
+{
+    public enum DataFormat
+    {
+        Json
+    }
+}

@@ -1,0 +1,9 @@
+namespace Freebase4net
+{
+    public enum TextFormat
+    {
+        Raw,
+        Plain,
+        Html
+    }
+}

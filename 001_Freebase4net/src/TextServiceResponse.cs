@@ -1,0 +1,7 @@
+namespace Freebase4net
+{
+    public class TextServiceResponse : ResponseBase
+    {
+        public string Result { get; set; }
+    }
+}
