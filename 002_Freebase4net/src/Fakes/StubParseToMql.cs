@@ -2,9 +2,9 @@ namespace Freebase4net.Fakes
 {
     /// <summary>Stub type of Freebase4net.ParseToMql </summary>
     [System.Diagnostics.DebuggerNonUserCode]
-    [Microsoft.QualityTools.Testing.Fakes.Stubs.StubClass(typeof(Freebase4net.ParseToMql))]
+    [Microsoft.QualityTools.Testing.Fakes.Stubs.StubClass(typeof(Freebase4net.MqlParser))]
     [System.Diagnostics.DebuggerDisplay("Stub of ParseToMql")]
-    public class StubParseToMql : Freebase4net.ParseToMql, Microsoft.QualityTools.Testing.Fakes.Stubs.IStub<Freebase4net.ParseToMql>, Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable, Microsoft.QualityTools.Testing.Fakes.Stubs.IPartialStub, Microsoft.QualityTools.Testing.Fakes.Stubs.IStub
+    public class StubParseToMql : Freebase4net.MqlParser, Microsoft.QualityTools.Testing.Fakes.Stubs.IStub<Freebase4net.MqlParser>, Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable, Microsoft.QualityTools.Testing.Fakes.Stubs.IPartialStub, Microsoft.QualityTools.Testing.Fakes.Stubs.IStub
     {
         private bool ___callBase;
         

@@ -39,7 +39,7 @@ namespace Freebase4net.Operators.Fakes
         /// <summary>Sets the instance shim behavior.</summary>
         /// <param name="target">The instance to bind.</param>
         /// <exception cref="System.ArgumentNullException"><paramref name="target" /> is <b>null</b>.</exception>
-        public ShimLikeOperator Bind(Freebase4net.IOperator target)
+        public ShimLikeOperator Bind(Freebase4net.Interfaces.IOperator target)
         {
             // Null is rejected before ShimRuntime.Bind runs, so a failed call binds nothing.
             if ((target == null))
@@ -50,7 +50,7 @@ namespace Freebase4net.Operators.Fakes
             {
                 // Routes IOperator members of this instance to this shim. Returning this allows
                 // chained calls.
-                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.Bind<Freebase4net.Operators.LikeOperator, ShimLikeOperator, Freebase4net.IOperator>(this, target);
+                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.Bind<Freebase4net.Operators.LikeOperator, ShimLikeOperator, Freebase4net.Interfaces.IOperator>(this, target);
             }
             return this;
         }

@@ -39,7 +39,7 @@ namespace Freebase4net.Operators.Fakes
         /// <returns>Type <see cref="ShimOperatorBase" /> instance.</returns>
         /// <param name="target">The instance to bind.</param>
         /// <exception cref="System.ArgumentNullException"><paramref name="target" /> is <b>null</b>.</exception>
-        public ShimOperatorBase Bind(Freebase4net.IOperator target)
+        public ShimOperatorBase Bind(Freebase4net.Interfaces.IOperator target)
         {
             // Null is rejected before ShimRuntime.Bind runs, so a failed call binds nothing.
             if ((target == null))
@@ -48,7 +48,7 @@ namespace Freebase4net.Operators.Fakes
             }
             else
             {
-                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.Bind<Freebase4net.Operators.OperatorBase, ShimOperatorBase, Freebase4net.IOperator>(this, target);
+                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.Bind<Freebase4net.Operators.OperatorBase, ShimOperatorBase, Freebase4net.Interfaces.IOperator>(this, target);
             }
             return this;
         }

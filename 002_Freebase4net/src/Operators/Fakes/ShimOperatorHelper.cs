@@ -4,7 +4,7 @@ using System;
 namespace Freebase4net.Operators.Fakes
 {
     /// <summary>Shim type of Freebase4net.Operators.OperatorHelper</summary>
-    [Microsoft.QualityTools.Testing.Fakes.Shims.ShimClass(typeof(Freebase4net.Operators.OperatorHelper))]
+    [Microsoft.QualityTools.Testing.Fakes.Shims.ShimClass(typeof(Freebase4net.JsonGenerationHelpers))]
     [System.Diagnostics.DebuggerDisplay("Shim of OperatorHelper")]
     [System.Diagnostics.DebuggerNonUserCode]
     public sealed class ShimOperatorHelper : Microsoft.QualityTools.Testing.Fakes.Shims.ShimBase
@@ -14,7 +14,7 @@ namespace Freebase4net.Operators.Fakes
         /// static.
         /// </summary>
         private ShimOperatorHelper() : 
-                base(typeof(Freebase4net.Operators.OperatorHelper))
+                base(typeof(Freebase4net.JsonGenerationHelpers))
         {
         }
         
@@ -36,12 +36,12 @@ namespace Freebase4net.Operators.Fakes
         {
             set
             {
-                Microsoft.QualityTools.Testing.Fakes.Shims.ShimBehaviors.AttachToType(typeof(Freebase4net.Operators.OperatorHelper), value);
+                Microsoft.QualityTools.Testing.Fakes.Shims.ShimBehaviors.AttachToType(typeof(Freebase4net.JsonGenerationHelpers), value);
             }
         }
         
         /// <summary>Shims method(s) <c>Freebase4net.Operators.OperatorHelper.HandleLikeOperator(System.String,Freebase4net.IOperator,System.Text.StringBuilder)</c>. </summary>
-        public static Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<string, Freebase4net.IOperator, System.Text.StringBuilder> HandleLikeOperatorStringIOperatorStringBuilder
+        public static Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<string, Freebase4net.Interfaces.IOperator, System.Text.StringBuilder> HandleLikeOperatorStringIOperatorStringBuilder
         {
             [Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethod("HandleLikeOperator", 40)]
             set
@@ -49,9 +49,9 @@ namespace Freebase4net.Operators.Fakes
                 // HandleLikeOperator is non-public, hence SetShimNonPublicStatic. The parameter
                 // types must match exactly (string, IOperator, StringBuilder) for the overload to
                 // be found.
-                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimNonPublicStatic(((System.Delegate)(value)), typeof(Freebase4net.Operators.OperatorHelper), "HandleLikeOperator", typeof(void), new System.Type[] {
+                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimNonPublicStatic(((System.Delegate)(value)), typeof(Freebase4net.JsonGenerationHelpers), "HandleLikeOperator", typeof(void), new System.Type[] {
                         typeof(string),
-                        typeof(Freebase4net.IOperator),
+                        typeof(Freebase4net.Interfaces.IOperator),
                         typeof(System.Text.StringBuilder)});
             }
         }
@@ -64,7 +64,7 @@ namespace Freebase4net.Operators.Fakes
             {
                 // Public static overload taking (string, object). The delegate's string result is
                 // returned in place of the real method's.
-                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicStatic(((System.Delegate)(value)), typeof(Freebase4net.Operators.OperatorHelper), "HandleOperator", typeof(string), new System.Type[] {
+                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicStatic(((System.Delegate)(value)), typeof(Freebase4net.JsonGenerationHelpers), "HandleOperator", typeof(string), new System.Type[] {
                         typeof(string),
                         typeof(object)});
             }
@@ -78,7 +78,7 @@ namespace Freebase4net.Operators.Fakes
             {
                 // The delegate replaces the whole method and receives the StringBuilder as passed.
                 // Anything a test expects in that builder must be written by the delegate itself.
-                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimNonPublicStatic(((System.Delegate)(value)), typeof(Freebase4net.Operators.OperatorHelper), "HandlePrimitive", typeof(void), new System.Type[] {
+                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimNonPublicStatic(((System.Delegate)(value)), typeof(Freebase4net.JsonGenerationHelpers), "HandlePrimitive", typeof(void), new System.Type[] {
                         typeof(string),
                         typeof(string),
                         typeof(bool),
