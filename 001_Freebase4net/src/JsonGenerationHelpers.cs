@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using Freebase4net.Interfaces;
 
@@ -8,7 +10,8 @@ namespace Freebase4net
     {
         /// <summary>
         /// A null value always becomes JSON null, whatever IsString says; quoted strings are
-        /// written as is, so embedded quotes or backslashes pass through unescaped.
+        /// written as is, so embedded quotes or backslashes pass through unescaped. Numbers are
+        /// written in the invariant culture.
         /// </summary>
         public static string FromPrimitive(string key, object value, bool IsString)
         {
@@ -17,7 +20,7 @@ namespace Freebase4net
                 return $"\"{key}\":null";
             }
 
-            return IsString ? $"\"{key}\":\"{value}\"" : $"\"{key}\":{value}";
+            return IsString ? $"\"{key}\":\"{value}\"" : FormattableString.Invariant($"\"{key}\":{value}");
         }
 
         public static string FromOperator(string key, IOperator value)
@@ -36,13 +39,13 @@ namespace Freebase4net
         }
 
         /// <summary>
-        /// Null items are skipped. Each item is written as a quoted string inside "[{", and the
+        /// Null items are skipped. Each item is written as a quoted string inside "[", and the
         /// trailing comma is removed at the end.
         /// </summary>
         public static string FromEnumerable(IEnumerable<object> enumerable)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("[{");
+            sb.Append("[");
             bool flag = true;
             foreach (var o in enumerable)
             {
@@ -55,15 +58,15 @@ namespace Freebase4net
             }
 
             // Only items that were written clear the flag; if every item was null, the output is
-            // "[{" followed by "[]".
+            // the empty array "[]".
             if (!flag)
             {
                 sb.Remove(sb.ToString().Length - 1, 1);
-                sb.Append("\t}]");
+                sb.Append("\t]");
             }
             else
             {
-                sb.Append("[]");
+                sb.Append("]");
             }
 
             return sb.ToString();
@@ -71,17 +74,17 @@ namespace Freebase4net
 
         /// <summary>
         /// Writes each entry as "key":value. With includeBracket the whole map is wrapped as
-        /// [{...}], otherwise only "[" opens it while "}" still closes it.
+        /// [{...}], otherwise as {...}.
         /// </summary>
         public static string FromDictionary(Dictionary<object, object> properties, bool addTab, bool includeBracket=true)
         {
             StringBuilder result = new StringBuilder();
             
-            result.Append("[");
             if (includeBracket)
             {
-                result.Append("{");
+                result.Append("[");
             }
+            result.Append("{");
             foreach (KeyValuePair<object, object> keyValuePair in properties)
             {
                 // Non-string keys become null here, which formats as an empty name.
@@ -119,7 +122,7 @@ namespace Freebase4net
 
                         TypeSwitch.Case<bool>(() =>
                         {
-                            result.Append(FromPrimitive(key, value, false));
+                            result.Append(FromPrimitive(key, value.ToString().ToLower(), false));
                         }),
 
                         TypeSwitch.Case<string>(() =>
@@ -151,16 +154,17 @@ namespace Freebase4net
                                 }),
                                 TypeSwitch.Default(() =>
                                 {
-                                    result.Append(value.ToString());
-                                    result.Append("}\"");
+                                    result.Append(Convert.ToString(value, CultureInfo.InvariantCulture));
                                 }));
                         }));
                 }
                 result.Append(",");
             }
-            // Drops the comma after the last entry; with an empty map this removes the opening "{"
-            // or "[" instead.
-            result.Remove(result.ToString().Length - 1, 1);
+            // Drops the comma after the last entry; an empty map has none.
+            if (properties.Count > 0)
+            {
+                result.Remove(result.ToString().Length - 1, 1);
+            }
             result.AppendLine();
             if (addTab)
             {

@@ -11,11 +11,7 @@ namespace Freebase4net
     public class MqlParser
     {
         private readonly StringBuilder _sb;
-        /// <summary>
-        /// This field is static, so every new parser replaces the dictionary shared by all
-        /// instances. Concurrent construction can mix up their properties.
-        /// </summary>
-        private static Dictionary<object, object> _query;
+        private Dictionary<object, object> _query;
         public string JsonString
         {
             get { return _sb.ToString(); }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -58,7 +59,7 @@ namespace Freebase4net
                         Id = (string)entity["id"],
                         MID = (string)entity["mid"],
                         Name = (string)entity["name"],
-                        Score = double.Parse((string)entity["score"]),
+                        Score = double.Parse((string)entity["score"], CultureInfo.InvariantCulture),
                         Language = (string)entity["lang"]
                     };
                     // Notable is optional; without it, result.Notable keeps its default.
@@ -134,11 +135,6 @@ namespace Freebase4net
             {
                 // The service's parameter name is lang, not language.
                 addParameter.Add($"lang,{language}");
-            }
-            // callback is added a second time here, so a non-empty callback yields two entries.
-            if (!string.IsNullOrEmpty(callback))
-            {
-                addParameter.Add($"callback,{callback}");
             }
             if (limit != 20)
             {

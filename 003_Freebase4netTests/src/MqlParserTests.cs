@@ -4,6 +4,9 @@ using Microsoft.VisualStudio.TestTools.UnitTesting;
 using System;
 using System.Collections.Generic;
 using System.Dynamic;
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
 
 namespace Freebase4net.Tests
 {
@@ -21,9 +24,48 @@ namespace Freebase4net.Tests
             q.Bool = true;
             var parser = new MqlParser(q);
 
-            // Booleans come out as True, not JSON true, and 1d and 1f print as 1. The expected
-            // text pins this formatting exactly.
-            Assert.AreEqual("[{\r\n\"type\":\"/music/artist\",\r\n\"Int\":1,\r\n\"Double\":1,\r\n\"Float\":1,\r\n\"Bool\":True\r\n}]", parser.JsonString);
+            // Booleans come out as JSON true, and 1d and 1f print as 1. The expected text pins
+            // this formatting exactly.
+            Assert.AreEqual("[{\r\n\"type\":\"/music/artist\",\r\n\"Int\":1,\r\n\"Double\":1,\r\n\"Float\":1,\r\n\"Bool\":true\r\n}]", parser.JsonString);
+        }
+
+        [TestMethod]
+        public void NewMqlParser_OtherNumbersAndListsUnderCommaDecimalCulture()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                dynamic q = new ExpandoObject();
+                q.Double = 1.5d;
+                q.Long = 2L;
+                q.Decimal = 2.5m;
+                q.Empty = new List<object>();
+                q.Nulls = new List<object> { null };
+                q.type = new[] { "/music/artist", "/film/actor" };
+                var parser = new MqlParser(q);
+
+                Assert.AreEqual("[{\r\n\"Double\":1.5,\r\n\"Long\":2,\r\n\"Decimal\":2.5,\r\n\"Empty\":[],\r\n\"Nulls\":[],\r\n\"type\":[\r\n\t\"/music/artist\",\r\n\t\"/film/actor\"\t]\r\n}]", parser.JsonString);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [TestMethod]
+        public void NewMqlParser_ParsersBuiltOnSeveralThreads_KeepTheirOwnQuery()
+        {
+            Task.WaitAll(Enumerable.Range(0, 4).Select(thread => Task.Factory.StartNew(() =>
+            {
+                for (int i = 0; i < 2000; i++)
+                {
+                    dynamic q = new ExpandoObject();
+                    q.id = null;
+                    q.name = $"Name {thread}.{i}";
+                    Assert.AreEqual($"[{{\r\n\"id\":null,\r\n\"name\":\"Name {thread}.{i}\"\r\n}}]", new MqlParser(q).JsonString);
+                }
+            }, TaskCreationOptions.LongRunning)).ToArray());
         }
 
 

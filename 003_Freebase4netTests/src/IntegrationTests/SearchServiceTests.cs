@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
@@ -49,6 +51,22 @@ namespace Freebase4net.Tests.IntegrationTests
         {
             var response = _searchService.Read(query: _searchTerm, limit: 5);
             Assert.AreEqual(5, response.Results.Count);
+        }
+
+        [TestMethod]
+        public void Read_UnderCommaDecimalCulture_FractionalScore()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var response = _searchService.Read(query: _searchTerm);
+                Assert.AreEqual(33.3, response.Results.Single(r => r.Id == "/en/the_tiger_hunt").Score);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [TestMethod]
