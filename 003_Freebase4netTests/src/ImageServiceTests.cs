@@ -67,14 +67,14 @@ namespace Freebase4net.Tests
         {            
             // Writes file.png relative to the working directory, so this test and the next one
             // share the same file.
-            var result = await _imageService.SaveImageAsync(id: _id, fileName: "file.png", overrideFile: false);
+            var result = await _imageService.SaveImageAsync(id: _id, fileName: "file.png", overrideFile: true);
             Assert.AreEqual(false, result);
         }
         [TestMethod]
         public async Task SaveImage_IfImageExist_ShouldReturnFalse()
         {
-            var result = await _imageService.SaveImageAsync(id: _id, fileName: "file.png", overrideFile: true);
-            // With overrideFile true the expected result is false too: this topic has no image.
+            var result = await _imageService.SaveImageAsync(id: _id, fileName: "file.png", overrideFile: false);
+            // Without overrideFile an existing file is kept; this topic has no image either.
             Assert.AreEqual(false, result);
         }
 
@@ -88,6 +88,8 @@ namespace Freebase4net.Tests
             File.WriteAllText(fileName, "kept");
             Assert.AreEqual(false, await _imageService.SaveImageAsync("/en/the_police", fileName, overrideFile: false));
             Assert.AreEqual("kept", File.ReadAllText(fileName));
+            Assert.AreEqual(true, await _imageService.SaveImageAsync("/en/the_police", fileName, overrideFile: true));
+            Assert.AreNotEqual("kept", File.ReadAllText(fileName));
             File.Delete(fileName);
         }
 
