@@ -1,6 +1,6 @@
 // Stands in for part of the Microsoft Fakes framework (Microsoft.QualityTools.Testing.Fakes) that
 // ships with Visual Studio: the delegate types and the Uncurrify helper that the generated Stub*
-// and Shim* types in 002_Freebase4net/src use.
+// and Shim* types in Freebase4net.Fakes use.
 
 namespace Microsoft.QualityTools.Testing.Fakes
 {

@@ -1,5 +1,5 @@
 // Stands in for the stub side of the Microsoft Fakes framework (Microsoft.QualityTools.Testing.Fakes)
-// that ships with Visual Studio: what the generated Stub* types in 002_Freebase4net/src call to
+// that ships with Visual Studio: what the generated Stub* types in Freebase4net.Fakes call to
 // find their behavior and observer, bind property accessors and back a property with a value.
 using System;
 using System.Reflection;
