@@ -46,20 +46,20 @@ namespace Freebase4net
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("[");
-            bool flag = true;
+            bool isEmpty = true;
             foreach (var o in enumerable)
             {
                 if (o != null)
                 {
-                    flag = false;
+                    isEmpty = false;
                     sb.AppendLine();
                     sb.AppendFormat("\t\"{0}\",", o);
                 }
             }
 
-            // Only items that were written clear the flag; if every item was null, the output is
+            // Only items that were written clear isEmpty; if every item was null, the output is
             // the empty array "[]".
-            if (!flag)
+            if (!isEmpty)
             {
                 sb.Remove(sb.ToString().Length - 1, 1);
                 sb.Append("\t]");

@@ -25,8 +25,7 @@ namespace Freebase4net
         protected override RestClient CreateRequest(dynamic query)
         {
             var request = new RestClient { BaseUrl = _baseUrl };
-            string mql = new MqlParser(query).JsonString;
-            request.AddParameter("query", mql);
+            request.AddParameter("query", new MqlParser(query).JsonString);
             if (!string.IsNullOrEmpty(_apiKey))
             {
                 request.AddParameter("key", _apiKey);

@@ -21,7 +21,7 @@ namespace Freebase4net
 
         protected override RestClient CreateRequest(dynamic query)
         {
-            var restRequest = new RestClient { BaseUrl = $"{_baseUrl}" };
+            var restRequest = new RestClient { BaseUrl = _baseUrl };
             // The query must be a string; another runtime type throws at this cast. Null or empty
             // omits the query parameter entirely.
             string searchText = (string)query;
@@ -97,8 +97,8 @@ namespace Freebase4net
         }
 
         /// <summary>
-        /// Each entry is "name,value"; the split on the first comma is presumably done by
-        /// ReadInternal, so a callback, domain or similar value containing commas may be cut there.
+        /// Each entry is "name,value", which ReadInternal splits at the first comma only, so a
+        /// value may hold commas.
         /// Defaults such as limit 20 or start 0 are left out so the service applies its own.
         /// </summary>
         private string[] GetParameters(string callback,
@@ -106,62 +106,62 @@ namespace Freebase4net
             bool encode, bool indent, int limit, string rmql_output,
             bool prefixed, int start, string type, string language)
         {
-            List<string> addParameter = new List<string>();
+            List<string> parameters = new List<string>();
             if (!string.IsNullOrEmpty(callback))
             {
-                addParameter.Add($"callback,{callback}");
+                parameters.Add($"callback,{callback}");
             }
             if (!string.IsNullOrEmpty(domain))
             {
-                addParameter.Add($"domain,{domain}");
+                parameters.Add($"domain,{domain}");
             }
             if (!string.IsNullOrEmpty(filter))
             {
-                addParameter.Add($"filter,{filter}");
+                parameters.Add($"filter,{filter}");
             }
             if (!string.IsNullOrEmpty(format))
             {
-                addParameter.Add($"format,{format}");
+                parameters.Add($"format,{format}");
             }
             if (!string.IsNullOrEmpty(rmql_output))
             {
-                addParameter.Add($"rmql_output,{rmql_output}");
+                parameters.Add($"rmql_output,{rmql_output}");
             }
             if (!string.IsNullOrEmpty(type))
             {
-                addParameter.Add($"type,{type}");
+                parameters.Add($"type,{type}");
             }
             if (!string.IsNullOrEmpty(language))
             {
                 // The service's parameter name is lang, not language.
-                addParameter.Add($"lang,{language}");
+                parameters.Add($"lang,{language}");
             }
             if (limit != 20)
             {
-                addParameter.Add($"limit,{limit}");
+                parameters.Add($"limit,{limit}");
             }
             if (start != 0)
             {
-                addParameter.Add($"start,{start}");
+                parameters.Add($"start,{start}");
             }
             if (exact)
             {
                 // bool.ToString gives "True"; the service expects lowercase "true".
-                addParameter.Add($"exact,{exact.ToString().ToLower()}");
+                parameters.Add($"exact,{exact.ToString().ToLower()}");
             }
             if (encode)
             {
-                addParameter.Add($"encode,{encode.ToString().ToLower()}");
+                parameters.Add($"encode,{encode.ToString().ToLower()}");
             }
             if (indent)
             {
-                addParameter.Add($"indent,{indent.ToString().ToLower()}");
+                parameters.Add($"indent,{indent.ToString().ToLower()}");
             }
             if (prefixed)
             {
-                addParameter.Add($"prefixed,{prefixed.ToString().ToLower()}");
+                parameters.Add($"prefixed,{prefixed.ToString().ToLower()}");
             }
-            return addParameter.ToArray();
+            return parameters.ToArray();
         }
     }
 }

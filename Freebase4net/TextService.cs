@@ -45,7 +45,7 @@ namespace Freebase4net
         /// </summary>
         protected override TextServiceResponse CreateResponse(RestResponseMessage response)
         {
-            var startDate = new TextServiceResponse
+            var textServiceResponse = new TextServiceResponse
             {
                 ResultAsString = response.Content,
                 Status = response.StatusCode
@@ -53,16 +53,15 @@ namespace Freebase4net
 
             // The body is parsed only on a 200 reply, so Result and ResultAsObject stay unset for
             // other statuses while ResultAsString still holds the raw content.
-            if (startDate.Status == HttpStatusCode.OK)
+            if (textServiceResponse.Status == HttpStatusCode.OK)
             {
                 var json = JObject.Parse(response.Content);
                 // The string cast yields null when the JSON has no "result" property.
-                var result = (string)json["result"];
-                startDate.Result = result;
-                startDate.ResultAsObject = json;
+                textServiceResponse.Result = (string)json["result"];
+                textServiceResponse.ResultAsObject = json;
             }
 
-            return startDate;
+            return textServiceResponse;
         }
 
         /// <summary>
