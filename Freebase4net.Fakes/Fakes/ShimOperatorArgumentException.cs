@@ -79,7 +79,7 @@ namespace Freebase4net.Fakes
             [ShimMethod(".ctor", BindingFlags.Instance | BindingFlags.Public)]
             set
             {
-                ShimRuntime.SetShimPublicInstance((Delegate)value, typeof(OperatorArgumentException), (object)null, ".ctor", typeof(void), typeof(string));
+                ShimRuntime.SetShimPublicInstance(value, typeof(OperatorArgumentException), null, ".ctor", typeof(void), typeof(string));
             }
         }
 
@@ -93,7 +93,7 @@ namespace Freebase4net.Fakes
             {
                 // Affects only what this one instance reports through Message; the string passed
                 // to the constructor is left as it was.
-                ShimRuntime.SetShimPublicInstance((Delegate)value.Uncurrify<OperatorArgumentException, string>(), typeof(OperatorArgumentException), (object)this.Instance, "get_Message", typeof(string));
+                ShimRuntime.SetShimPublicInstance(value.Uncurrify<OperatorArgumentException, string>(), typeof(OperatorArgumentException), this.Instance, "get_Message", typeof(string));
             }
         }
 
@@ -110,7 +110,7 @@ namespace Freebase4net.Fakes
                 {
                     // The null instance applies the hook to every instance, including ones raised
                     // inside library code the test does not create.
-                    ShimRuntime.SetShimPublicInstance((Delegate)value, typeof(OperatorArgumentException), (object)null, "get_Message", typeof(string));
+                    ShimRuntime.SetShimPublicInstance(value, typeof(OperatorArgumentException), null, "get_Message", typeof(string));
                 }
             }
         }

@@ -67,7 +67,7 @@ namespace Freebase4net.Fakes
             {
                 // The type list is the return type followed by the parameters: void and one object
                 // select the constructor taking a single object.
-                ShimRuntime.SetShimPublicInstance((Delegate)value, typeof(ParseToMql), (object)null, ".ctor", typeof(void), typeof(object));
+                ShimRuntime.SetShimPublicInstance(value, typeof(ParseToMql), null, ".ctor", typeof(void), typeof(object));
             }
         }
 
@@ -84,7 +84,7 @@ namespace Freebase4net.Fakes
                 // Uncurrify adapts the delegate to take the instance as its first argument, and
                 // passing this.Instance limits the hook to that one object. MakeArrayType builds
                 // object[] so the array parameter is matched.
-                ShimRuntime.SetShimNonPublicInstance((Delegate)value.Uncurrify<ParseToMql, object[]>(), typeof(ParseToMql), (object)this.Instance, "HandleArray", typeof(void), typeof(object).MakeArrayType());
+                ShimRuntime.SetShimNonPublicInstance(value.Uncurrify<ParseToMql, object[]>(), typeof(ParseToMql), this.Instance, "HandleArray", typeof(void), typeof(object).MakeArrayType());
             }
         }
 
@@ -98,7 +98,7 @@ namespace Freebase4net.Fakes
             {
                 // Both parameters are matched as object, so a hook receives both arguments untyped
                 // and must cast them itself.
-                ShimRuntime.SetShimNonPublicInstance((Delegate)value.Uncurrify<ParseToMql, object, object>(), typeof(ParseToMql), (object)this.Instance, "HandleDictionary", typeof(void), typeof(object), typeof(object));
+                ShimRuntime.SetShimNonPublicInstance(value.Uncurrify<ParseToMql, object, object>(), typeof(ParseToMql), this.Instance, "HandleDictionary", typeof(void), typeof(object), typeof(object));
             }
         }
 
@@ -112,7 +112,7 @@ namespace Freebase4net.Fakes
             {
                 // The closed generic IEnumerable<object> is what identifies this overload in the
                 // lookup.
-                ShimRuntime.SetShimNonPublicInstance((Delegate)value.Uncurrify<ParseToMql, IEnumerable<object>>(), typeof(ParseToMql), (object)this.Instance, "HandleEnumerable", typeof(void), typeof(IEnumerable<object>));
+                ShimRuntime.SetShimNonPublicInstance(value.Uncurrify<ParseToMql, IEnumerable<object>>(), typeof(ParseToMql), this.Instance, "HandleEnumerable", typeof(void), typeof(IEnumerable<object>));
             }
         }
 
@@ -126,7 +126,7 @@ namespace Freebase4net.Fakes
             {
                 // The order string, object, bool must match the delegate's parameters after the
                 // instance argument, or the hook will not line up with the method.
-                ShimRuntime.SetShimNonPublicInstance((Delegate)value.Uncurrify<ParseToMql, string, object, bool>(), typeof(ParseToMql), (object)this.Instance, "HandlePrimitive", typeof(void), typeof(string), typeof(object), typeof(bool));
+                ShimRuntime.SetShimNonPublicInstance(value.Uncurrify<ParseToMql, string, object, bool>(), typeof(ParseToMql), this.Instance, "HandlePrimitive", typeof(void), typeof(string), typeof(object), typeof(bool));
             }
         }
 
@@ -140,7 +140,7 @@ namespace Freebase4net.Fakes
             {
                 // Hooking the getter changes what callers read from JsonString without changing
                 // the stored value.
-                ShimRuntime.SetShimPublicInstance((Delegate)value.Uncurrify<ParseToMql, string>(), typeof(ParseToMql), (object)this.Instance, "get_JsonString", typeof(string));
+                ShimRuntime.SetShimPublicInstance(value.Uncurrify<ParseToMql, string>(), typeof(ParseToMql), this.Instance, "get_JsonString", typeof(string));
             }
         }
 
@@ -154,7 +154,7 @@ namespace Freebase4net.Fakes
             [ShimMethod("set_JsonString", BindingFlags.Instance | BindingFlags.NonPublic)]
             set
             {
-                ShimRuntime.SetShimNonPublicInstance((Delegate)value.Uncurrify<ParseToMql, string>(), typeof(ParseToMql), (object)this.Instance, "set_JsonString", typeof(void), typeof(string));
+                ShimRuntime.SetShimNonPublicInstance(value.Uncurrify<ParseToMql, string>(), typeof(ParseToMql), this.Instance, "set_JsonString", typeof(void), typeof(string));
             }
         }
 
@@ -168,7 +168,7 @@ namespace Freebase4net.Fakes
             {
                 // No parameter types follow void, so only the parameterless ToMqlString is
                 // matched.
-                ShimRuntime.SetShimNonPublicInstance((Delegate)value.Uncurrify<ParseToMql>(), typeof(ParseToMql), (object)this.Instance, "ToMqlString", typeof(void));
+                ShimRuntime.SetShimNonPublicInstance(value.Uncurrify<ParseToMql>(), typeof(ParseToMql), this.Instance, "ToMqlString", typeof(void));
             }
         }
 
@@ -185,7 +185,7 @@ namespace Freebase4net.Fakes
                 {
                     // The delegate already takes the instance first, so no Uncurrify is needed;
                     // the null instance applies the hook to every instance, not one object.
-                    ShimRuntime.SetShimNonPublicInstance((Delegate)value, typeof(ParseToMql), (object)null, "HandleArray", typeof(void), typeof(object).MakeArrayType());
+                    ShimRuntime.SetShimNonPublicInstance(value, typeof(ParseToMql), null, "HandleArray", typeof(void), typeof(object).MakeArrayType());
                 }
             }
 
@@ -197,7 +197,7 @@ namespace Freebase4net.Fakes
                 [ShimMethod("HandleDictionary", BindingFlags.Instance | BindingFlags.NonPublic)]
                 set
                 {
-                    ShimRuntime.SetShimNonPublicInstance((Delegate)value, typeof(ParseToMql), (object)null, "HandleDictionary", typeof(void), typeof(object), typeof(object));
+                    ShimRuntime.SetShimNonPublicInstance(value, typeof(ParseToMql), null, "HandleDictionary", typeof(void), typeof(object), typeof(object));
                 }
             }
 
@@ -209,7 +209,7 @@ namespace Freebase4net.Fakes
                 [ShimMethod("HandleEnumerable", BindingFlags.Instance | BindingFlags.NonPublic)]
                 set
                 {
-                    ShimRuntime.SetShimNonPublicInstance((Delegate)value, typeof(ParseToMql), (object)null, "HandleEnumerable", typeof(void), typeof(IEnumerable<object>));
+                    ShimRuntime.SetShimNonPublicInstance(value, typeof(ParseToMql), null, "HandleEnumerable", typeof(void), typeof(IEnumerable<object>));
                 }
             }
 
@@ -221,7 +221,7 @@ namespace Freebase4net.Fakes
                 [ShimMethod("HandlePrimitive", BindingFlags.Instance | BindingFlags.NonPublic)]
                 set
                 {
-                    ShimRuntime.SetShimNonPublicInstance((Delegate)value, typeof(ParseToMql), (object)null, "HandlePrimitive", typeof(void), typeof(string), typeof(object), typeof(bool));
+                    ShimRuntime.SetShimNonPublicInstance(value, typeof(ParseToMql), null, "HandlePrimitive", typeof(void), typeof(string), typeof(object), typeof(bool));
                 }
             }
 
@@ -235,7 +235,7 @@ namespace Freebase4net.Fakes
                 {
                     // This hook applies to every instance; a hook set through a per-instance shim
                     // on the same getter targets only that object.
-                    ShimRuntime.SetShimPublicInstance((Delegate)value, typeof(ParseToMql), (object)null, "get_JsonString", typeof(string));
+                    ShimRuntime.SetShimPublicInstance(value, typeof(ParseToMql), null, "get_JsonString", typeof(string));
                 }
             }
 
@@ -247,7 +247,7 @@ namespace Freebase4net.Fakes
                 [ShimMethod("set_JsonString", BindingFlags.Instance | BindingFlags.NonPublic)]
                 set
                 {
-                    ShimRuntime.SetShimNonPublicInstance((Delegate)value, typeof(ParseToMql), (object)null, "set_JsonString", typeof(void), typeof(string));
+                    ShimRuntime.SetShimNonPublicInstance(value, typeof(ParseToMql), null, "set_JsonString", typeof(void), typeof(string));
                 }
             }
 
@@ -259,7 +259,7 @@ namespace Freebase4net.Fakes
                 [ShimMethod("ToMqlString", BindingFlags.Instance | BindingFlags.NonPublic)]
                 set
                 {
-                    ShimRuntime.SetShimNonPublicInstance((Delegate)value, typeof(ParseToMql), (object)null, "ToMqlString", typeof(void));
+                    ShimRuntime.SetShimNonPublicInstance(value, typeof(ParseToMql), null, "ToMqlString", typeof(void));
                 }
             }
         }

@@ -114,7 +114,7 @@ namespace Freebase4net.Fakes
         /// </summary>
         public void AttachBackingFieldToHelpLink()
         {
-            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior;
+            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = this.InstanceBehavior;
             string instancePropertyValue;
             if (((this.HelpLinkGet == null) 
                         && ((this.HelpLinkSetString == null) 
@@ -140,7 +140,7 @@ namespace Freebase4net.Fakes
                 // This must run before the delegate check, so a behavior-supplied value holder is
                 // already in place on the first access.
                 this.AttachBackingFieldToHelpLink();
-                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable)(this)).InstanceObserver;
+                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = this.InstanceObserver;
                 if ((observer != null))
                 {
                     // The observer is told of every access before dispatch, including ones a
@@ -159,7 +159,7 @@ namespace Freebase4net.Fakes
                 {
                     return base.HelpLink;
                 }
-                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior;
+                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = this.InstanceBehavior;
                 // The member name string is how the behavior tells which member was called, so it
                 // must match the accessor name.
                 return behavior.Result<StubOperatorArgumentException, string>(this, "get_HelpLink");
@@ -167,7 +167,7 @@ namespace Freebase4net.Fakes
             set
             {
                 this.AttachBackingFieldToHelpLink();
-                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable)(this)).InstanceObserver;
+                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = this.InstanceObserver;
                 if ((observer != null))
                 {
                     // The false argument binds the setter rather than the getter.
@@ -184,7 +184,7 @@ namespace Freebase4net.Fakes
                     base.HelpLink = value;
                     return;
                 }
-                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior;
+                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = this.InstanceBehavior;
                 // With no delegate and no CallBase, the set is handed to the behavior and nothing
                 // is stored on this object.
                 behavior.VoidResult<StubOperatorArgumentException>(this, "set_HelpLink");
@@ -199,7 +199,7 @@ namespace Freebase4net.Fakes
             {
                 // Data is read-only here, so unlike HelpLink and Source no backing field is
                 // attached first.
-                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable)(this)).InstanceObserver;
+                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = this.InstanceObserver;
                 if ((observer != null))
                 {
                     Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<System.Collections.IDictionary> changeValue = ((Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<System.Collections.IDictionary>)(Microsoft.QualityTools.Testing.Fakes.Stubs.StubRuntime.BindProperty(typeof(Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<System.Collections.IDictionary>), this, typeof(System.Exception), "Data", true, typeof(System.Collections.IDictionary))));
@@ -213,7 +213,7 @@ namespace Freebase4net.Fakes
                 {
                     return base.Data;
                 }
-                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior;
+                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = this.InstanceBehavior;
                 return behavior.Result<StubOperatorArgumentException, System.Collections.IDictionary>(this, "get_Data");
             }
         }
@@ -222,7 +222,7 @@ namespace Freebase4net.Fakes
         /// <returns>This method returns <see cref="System.Exception" /> value.</returns>
         public override System.Exception GetBaseException()
         {
-            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable)(this)).InstanceObserver;
+            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = this.InstanceObserver;
             if ((observer != null))
             {
                 // The observer receives a delegate to this override, so invoking it goes through
@@ -238,7 +238,7 @@ namespace Freebase4net.Fakes
             {
                 return base.GetBaseException();
             }
-            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior;
+            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = this.InstanceBehavior;
             return behavior.Result<StubOperatorArgumentException, System.Exception>(this, "GetBaseException");
         }
         
@@ -247,7 +247,7 @@ namespace Freebase4net.Fakes
         /// <param name="context">The <see cref="StreamingContext" /> that contains contextual information about the source or destination.</param>
         public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
         {
-            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable)(this)).InstanceObserver;
+            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = this.InstanceObserver;
             if ((observer != null))
             {
                 // The observer receives the info and context arguments as passed, before any
@@ -265,7 +265,7 @@ namespace Freebase4net.Fakes
                 base.GetObjectData(info, context);
                 return;
             }
-            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior;
+            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = this.InstanceBehavior;
             behavior.VoidResult<StubOperatorArgumentException>(this, "GetObjectData");
         }
         
@@ -278,7 +278,7 @@ namespace Freebase4net.Fakes
                 // This must run before the delegate check, so a behavior-supplied value holder is
                 // already in place on the first access.
                 this.AttachBackingFieldToSource();
-                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable)(this)).InstanceObserver;
+                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = this.InstanceObserver;
                 if ((observer != null))
                 {
                     Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<string> changeValue = ((Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<string>)(Microsoft.QualityTools.Testing.Fakes.Stubs.StubRuntime.BindProperty(typeof(Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<string>), this, typeof(System.Exception), "Source", true, typeof(string))));
@@ -292,7 +292,7 @@ namespace Freebase4net.Fakes
                 {
                     return base.Source;
                 }
-                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior;
+                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = this.InstanceBehavior;
                 return behavior.Result<StubOperatorArgumentException, string>(this, "get_Source");
             }
             set
@@ -300,7 +300,7 @@ namespace Freebase4net.Fakes
                 // A set first attaches the holder, so a value written here is what a later get
                 // returns.
                 this.AttachBackingFieldToSource();
-                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable)(this)).InstanceObserver;
+                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = this.InstanceObserver;
                 if ((observer != null))
                 {
                     Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<string> changeValue = ((Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<string>)(Microsoft.QualityTools.Testing.Fakes.Stubs.StubRuntime.BindProperty(typeof(Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<string>), this, typeof(System.Exception), "Source", false, typeof(string))));
@@ -316,7 +316,7 @@ namespace Freebase4net.Fakes
                     base.Source = value;
                     return;
                 }
-                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior;
+                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = this.InstanceBehavior;
                 behavior.VoidResult<StubOperatorArgumentException>(this, "set_Source");
             }
         }
@@ -327,7 +327,7 @@ namespace Freebase4net.Fakes
         {
             get
             {
-                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable)(this)).InstanceObserver;
+                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = this.InstanceObserver;
                 if ((observer != null))
                 {
                     Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<string> changeValue = ((Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<string>)(Microsoft.QualityTools.Testing.Fakes.Stubs.StubRuntime.BindProperty(typeof(Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<string>), this, typeof(System.Exception), "StackTrace", true, typeof(string))));
@@ -341,7 +341,7 @@ namespace Freebase4net.Fakes
                 {
                     return base.StackTrace;
                 }
-                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior;
+                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = this.InstanceBehavior;
                 return behavior.Result<StubOperatorArgumentException, string>(this, "get_StackTrace");
             }
         }
@@ -352,7 +352,7 @@ namespace Freebase4net.Fakes
         {
             get
             {
-                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable)(this)).InstanceObserver;
+                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = this.InstanceObserver;
                 if ((observer != null))
                 {
                     // Message is reported to the observer under
@@ -369,7 +369,7 @@ namespace Freebase4net.Fakes
                 {
                     return base.Message;
                 }
-                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior;
+                Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = this.InstanceBehavior;
                 return behavior.Result<StubOperatorArgumentException, string>(this, "get_Message");
             }
         }
@@ -380,7 +380,7 @@ namespace Freebase4net.Fakes
         /// </summary>
         public void AttachBackingFieldToSource()
         {
-            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior;
+            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = this.InstanceBehavior;
             string instancePropertyValue;
             if (((this.SourceGet == null) 
                         && ((this.SourceSetString == null) 
@@ -399,7 +399,7 @@ namespace Freebase4net.Fakes
         /// <returns>This method returns <see cref="System.String" /> value.</returns>
         public override string ToString()
         {
-            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObservable)(this)).InstanceObserver;
+            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubObserver observer = this.InstanceObserver;
             if ((observer != null))
             {
                 // The observer receives a delegate to this override, so invoking it goes through
@@ -415,7 +415,7 @@ namespace Freebase4net.Fakes
             {
                 return base.ToString();
             }
-            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = ((Microsoft.QualityTools.Testing.Fakes.Stubs.IStub)(this)).InstanceBehavior;
+            Microsoft.QualityTools.Testing.Fakes.Stubs.IStubBehavior behavior = this.InstanceBehavior;
             return behavior.Result<StubOperatorArgumentException, string>(this, "ToString");
         }
         

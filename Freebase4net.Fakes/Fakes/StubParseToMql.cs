@@ -25,11 +25,11 @@ namespace Freebase4net.Fakes
         }
         
         /// <summary>Initializes a new instance of type <see cref="StubParseToMql" /> with a specified object.</summary>
-        /// <param name="d">The object passed to the base constructor.</param>
-        public StubParseToMql(object d) : 
-                base(d)
+        /// <param name="query">The object passed to the base constructor.</param>
+        public StubParseToMql(object query) : 
+                base(query)
         {
-            // d is handed unchanged to the ParseToMql constructor before the stub does anything.
+            // query is handed unchanged to the ParseToMql constructor before the stub does anything.
             this.InitializeStub();
         }
         

@@ -23,11 +23,6 @@ namespace Microsoft.QualityTools.Testing.Fakes.Shims
         public ShimMethodAttribute(string name, BindingFlags flags)
         {
         }
-
-        /// <summary>Same as the other constructor, with the binding flags as a number.</summary>
-        public ShimMethodAttribute(string name, int flags)
-        {
-        }
     }
 
     /// <summary>Base of a shim for a type that has only static members.</summary>

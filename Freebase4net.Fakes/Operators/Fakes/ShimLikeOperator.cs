@@ -70,14 +70,14 @@ namespace Freebase4net.Operators.Fakes
         /// <summary>Shims constructor(s) of type <see cref="Freebase4net.Operators.LikeOperator" />.</summary>
         public static Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<Freebase4net.Operators.LikeOperator, string> ConstructorString
         {
-            [Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethod(".ctor", 20)]
+            [Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethod(".ctor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public)]
             set
             {
                 // The null instance argument makes this apply to every LikeOperator(string)
                 // construction. The delegate replaces the constructor body and receives the new
                 // object and the string, so any state the real constructor sets stays at its
                 // default unless the delegate sets it.
-                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(((System.Delegate)(value)), typeof(Freebase4net.Operators.LikeOperator), null, ".ctor", typeof(void), new System.Type[] {
+                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(value, typeof(Freebase4net.Operators.LikeOperator), null, ".ctor", typeof(void), new System.Type[] {
                         typeof(string)});
             }
         }

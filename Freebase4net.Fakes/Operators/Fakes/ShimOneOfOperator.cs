@@ -68,13 +68,13 @@ namespace Freebase4net.Operators.Fakes
         /// <summary>Shims constructor(s) of type <see cref="Freebase4net.Operators.OneOfOperator" />.</summary>
         public static Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<Freebase4net.Operators.OneOfOperator, string> ConstructorString
         {
-            [Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethod(".ctor", 20)]
+            [Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethod(".ctor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public)]
             set
             {
                 // The null instance argument applies this to every OneOfOperator(string)
                 // construction. The delegate replaces the constructor body, so state the real
                 // constructor sets is left unset unless the delegate sets it.
-                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(((System.Delegate)(value)), typeof(Freebase4net.Operators.OneOfOperator), null, ".ctor", typeof(void), new System.Type[] {
+                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(value, typeof(Freebase4net.Operators.OneOfOperator), null, ".ctor", typeof(void), new System.Type[] {
                         typeof(string)});
             }
         }

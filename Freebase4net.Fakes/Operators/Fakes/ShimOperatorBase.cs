@@ -66,13 +66,13 @@ namespace Freebase4net.Operators.Fakes
         /// <summary>Shims constructor(s) of type <see cref="Freebase4net.Operators.OperatorBase" />.</summary>
         public static Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<Freebase4net.Operators.OperatorBase, object> ConstructorObject
         {
-            [Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethod(".ctor", 20)]
+            [Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethod(".ctor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public)]
             set
             {
                 // Matched by the single object parameter. The null instance argument applies it to
                 // every OperatorBase(object) construction, and the delegate replaces the
                 // constructor body.
-                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(((System.Delegate)(value)), typeof(Freebase4net.Operators.OperatorBase), null, ".ctor", typeof(void), new System.Type[] {
+                Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(value, typeof(Freebase4net.Operators.OperatorBase), null, ".ctor", typeof(void), new System.Type[] {
                         typeof(object)});
             }
         }
@@ -83,13 +83,13 @@ namespace Freebase4net.Operators.Fakes
             /// <summary>Shims method(s) <see cref="Freebase4net.Operators.OperatorBase.Value" />. </summary>
             public static Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<Freebase4net.Operators.OperatorBase, object> ValueGet
             {
-                [Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethod("get_Value", 20)]
+                [Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethod("get_Value", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public)]
                 set
                 {
                     // The null instance argument makes this replace the Value getter on every
                     // OperatorBase. The delegate receives the instance as its first argument. The
                     // empty type array selects the parameterless getter.
-                    Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(((System.Delegate)(value)), typeof(Freebase4net.Operators.OperatorBase), null, "get_Value", typeof(object), new System.Type[0]);
+                    Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(value, typeof(Freebase4net.Operators.OperatorBase), null, "get_Value", typeof(object), new System.Type[0]);
                 }
             }
         }
@@ -97,7 +97,7 @@ namespace Freebase4net.Operators.Fakes
         /// <summary>Shims method(s) <see cref="Freebase4net.Operators.OperatorBase.Value" />. </summary>
         public Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Func<object> ValueGet
         {
-            [Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethod("get_Value", 20)]
+            [Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethod("get_Value", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public)]
             set
             {
                 // Uncurrify turns the one-argument Func into the instance-taking form, and
