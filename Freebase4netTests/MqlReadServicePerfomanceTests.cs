@@ -40,11 +40,11 @@ namespace Freebase4net.Tests
 
             var stopwatch = new Stopwatch();
             stopwatch.Start();
-            var Response = _readService.ReadMultipleAsync(queries.ToArray());
+            var response = _readService.ReadMultipleAsync(queries.ToArray());
             // Waiting on every task keeps the stopwatch running until the last parallel response
             // arrives, so asyncTime covers the whole batch and not just the time to start the
             // requests.
-            Task.WaitAll(Response.Results.ToArray());
+            Task.WaitAll(response.Results.ToArray());
             stopwatch.Stop();
             var asyncTime = stopwatch.ElapsedMilliseconds;
 
@@ -86,7 +86,7 @@ namespace Freebase4net.Tests
             }
             Task.WaitAll(tasks.ToArray());
             stopwatch.Stop();
-            var asynctime = stopwatch.ElapsedMilliseconds;
+            var asyncTime = stopwatch.ElapsedMilliseconds;
 
             // The pause keeps the sequential run from overlapping any trailing work left from the
             // parallel run, so the two timings stay separate.
@@ -105,7 +105,7 @@ namespace Freebase4net.Tests
 
             // Both runs send the same query 40 times, so only the ordering matters: the parallel
             // total must be strictly smaller, and a tie fails.
-            Assert.AreEqual(true, asynctime < syncTime);
+            Assert.AreEqual(true, asyncTime < syncTime);
         }
     }
 }

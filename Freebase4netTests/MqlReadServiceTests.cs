@@ -126,7 +126,7 @@ namespace Freebase4net.Tests
             obj2.name = "The Police";
             obj2.type = "/music/artist";
 
-            // Both queries go in one request, and each result carries its own status.
+            // The queries are read one after another, and each result carries its own status.
             var responses = (MultipleMqlReadServiceResponse)_readService.ReadMultiple(obj, obj2);
             foreach (MqlReadServiceResponse result in responses.Results)
                 Assert.AreEqual<HttpStatusCode>(HttpStatusCode.OK, result.Status);
